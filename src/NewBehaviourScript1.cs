@@ -359,7 +359,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 			musicBg.GetComponent<AudioSource> ().enabled = true;
 		}
 		//////CODE TO DETACT IF PLAYER COMPLETES THE RACE IS FINISH SCRIPT///////
-		if (GameFinishScript.comp == true && oh == 0) {
+		if (gamefinishScripts.comp == true && oh == 0) {
 			float i = baseTime;
 			Coins.text = PlayerTimer._yourPos.ToString ();
 			BestTime.text = PlayerTimer._yourTime.ToString (); 
@@ -496,7 +496,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 		PlayerPrefs.SetInt ("backss", 0);
 		PlayerPrefs.SetInt ("launch", 0);
 		cube3.nowreset=false;
-		GameFinishScript.comp = false;
+		gamefinishScripts.comp = false;
 		PlayerPrefs.SetInt ("Player1Time", 0);
 		PlayerPrefs.SetInt ("Player2Time", 0);
 		PlayerPrefs.SetInt ("Player3Time", 0);

@@ -52,7 +52,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 	private int h = 400;
 
 	
-	public GameObject ReloadBtn, MainMenuBtn, moreGamesBtn2;
+	public GameObject ReloadBtn, MainMenuBtn, moreGamesBtn2, nextBtn;
 	
 		
 	
@@ -69,8 +69,6 @@ public class NewBehaviourScript1 : MonoBehaviour {
 	public GameObject gameOver;
 	public UILabel Coins, BestTime, Player1Time, Player2Time, Player3Time, Player1Coins, Player2Coins, Player3Coins;
 	void Start () {
-		// gameMode is written as 3 just before it is read, so only the last branch runs here.
-		PlayerPrefs.SetInt ("gameMode",3);
 		if (PlayerPrefs.GetInt ("gameMode") == 0) {
 			stearing.SetActive (true);
 			brk.transform.localPosition = new Vector3 (0.09f, -0.3f, 0f);
@@ -88,7 +86,6 @@ public class NewBehaviourScript1 : MonoBehaviour {
 		baseTime = 180;
 		_topSpeed = 80;
 		_timeLeft = 0;
-		coding.levelClicked = 1;
 		PlayerPrefs.SetFloat ("distance", 8.47f);
 		PlayerPrefs.SetFloat ("height", 3.91f);
 		PlayerPrefs.SetInt ("score", 0);
@@ -114,6 +111,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 		
 		
 		UIEventListener.Get(ReloadBtn).onClick += OnButtonClk;
+		UIEventListener.Get(nextBtn).onClick += OnButtonClk;
 		UIEventListener.Get(MainMenuBtn).onClick += OnButtonClk;
 		UIEventListener.Get(moreGamesBtn2).onClick += OnButtonClk;
 
@@ -378,6 +376,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 
 			// This unlocks the next level.
 			PlayerPrefs.SetInt ("level", coding.levelClicked +1);
+			postStarData ();
 			Debug.Log("Code worked ");
 
 			
@@ -514,6 +513,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 		_timeLeft = 0;
 		PlayerTimer._damage = 0;
 		timeOut = false;
+		GameConstant._destroyObjectCount = 0;
 
 	}
 	public GameObject cameraBtn;

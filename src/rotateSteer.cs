@@ -104,6 +104,7 @@ public class rotateSteer : MonoBehaviour {
 			wheelAngle=0.0f;
 			wheelAngleScaledToOne = 0;
 			doSteeringWidgetRotation();
+			PlayerPrefs.SetFloat ("set", wheelAngleScaledToOne);
 			// isReset stops Update calling resetWheel until the next press.
 			isReset = true;
 		}

@@ -3,7 +3,6 @@
 // each named Vector3 property of its target to the end value over its seconds, on scaled time.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 
 namespace Holoville.HOTween {

@@ -374,8 +374,8 @@ public class NewBehaviourScript1 : MonoBehaviour {
 			StopAllCoroutines ();
 			oh = 1;
 
-			// This unlocks the next level.
-			PlayerPrefs.SetInt ("level", coding.levelClicked +1);
+			// This unlocks the next level; replaying an earlier one keeps what is unlocked.
+			PlayerPrefs.SetInt ("level", Mathf.Max (PlayerPrefs.GetInt ("level"), coding.levelClicked +1));
 			postStarData ();
 			Debug.Log("Code worked ");
 

@@ -77,11 +77,11 @@ public class coding : MonoBehaviour {
 
 
 		// Only unlocked levels get a click handler. Index i is 0-based while "level" counts from 1
-		// in loadLevelPnl, so with level=2 the buttons levels[0..2] are clickable. The loop
-		// assumes levels holds at least 9 entries.
+		// in loadLevelPnl, so with level=2 the buttons levels[0..1] are clickable, and level 1
+		// always is. The loop assumes levels holds at least 9 entries.
 		for(int i=0;i<9;i++)
 		{
-			if(i<=PlayerPrefs.GetInt("level"))
+			if(i==0 || i<PlayerPrefs.GetInt("level"))
 			{
 				Debug.Log("Code in For");
 				UIEventListener.Get(levels[i].gameObject).onClick+=onBtnClick;

@@ -21,8 +21,7 @@ public class cube1 : MonoBehaviour {
 	void OnTriggerEnter(Collider other) {
 		if(other.gameObject.tag == "Player")
 		{
-			// localRotation.y is the quaternion component, not an angle in degrees.
-			cube3.angle=gameObject.transform.localRotation.y;
+			cube3.angle=gameObject.transform.localRotation.eulerAngles.y;
 			PatterCheck.pattern1=true;
 		}
 	}

@@ -23,7 +23,7 @@ public class cube2 : MonoBehaviour {
 	void OnTriggerEnter(Collider other) {
 		if(other.gameObject.tag == "Player")
 		{
-			cube3.angle=gameObject.transform.localRotation.y;
+			cube3.angle=gameObject.transform.localRotation.eulerAngles.y;
 			// While going the wrong way, passing here ends that state only after both checkpoints
 			// have been hit in order; when driving normally pattern2 is cleared so the sequence
 			// must restart.

@@ -51,7 +51,7 @@ public class cube3 : MonoBehaviour {
 			PatterCheck.pattern3 = true;
 
 
-			angle = transform.localRotation.y;
+			angle = transform.localRotation.eulerAngles.y;
 			// Counts gate entries. gamefinishScripts accepts a lap only after at least 20 entries
 			// since the last finish crossing.
 			righWayCounter ++;

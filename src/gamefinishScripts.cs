@@ -60,6 +60,7 @@ public class gamefinishScripts : MonoBehaviour {
 				PlayerTimer._playerCurrentLap = 3;
 			}
 
+			StopCoroutine ("timerCount");
 			StartCoroutine ("timerCount");
 		}
 	}

@@ -19,8 +19,8 @@ public class loadingScript1 : MonoBehaviour {
 		x = (AdmobVNTIS)GameObject.Find ("AdmobVNTISObject").GetComponent ("AdmobVNTIS");
 				if (x != null) {
 						x.showBanner ();
+						x.hideBanner ();
 				}
-		x.hideBanner ();
 		}
 		async = Application.LoadLevelAsync ("tank_simulator");
 		// With activation held, the async load stops near 0.9 progress and the scene switches only
@@ -90,8 +90,8 @@ public class loadingScript1 : MonoBehaviour {
 
 	IEnumerator timerCount2()
 	{
-		// run, and with it scene activation, is reached only on Android when the interstitial
-		// component is found.
+		// The interstitial is shown only on Android when its component is found; run, and with
+		// it scene activation, follows either way.
 		if (Application.platform == RuntimePlatform.Android) {
 						y = (AdmobVNTIS_Interstitial)GameObject.Find ("AdmobVNTISInterstitialObject"
 		                                              ).GetComponent ("AdmobVNTIS_Interstitial");
@@ -99,9 +99,9 @@ public class loadingScript1 : MonoBehaviour {
 		
 						y.showInterstitial ();
 						yield return new WaitForSeconds (0.1f);
-						StartCoroutine ("run");
 				}
 		}
+		StartCoroutine ("run");
 	}
 	IEnumerator run()
 	{

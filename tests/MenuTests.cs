@@ -5,7 +5,7 @@ public class MenuTests : SceneTest {
 	[Fact]
 	public void M1_StartTweensButtonsAppliesSettingsAndRegistersUnlockedLevels () {
 		PlayerPrefs.SetInt("music", 1);
-		PlayerPrefs.SetInt("level", 1);
+		PlayerPrefs.SetInt("level", 2);
 		Host.Start("menu");
 		Assert.True(Find("bgSnd").GetComponent<AudioSource>().enabled);
 		Assert.Equal(0f, AudioListener.volume);
@@ -92,7 +92,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void M5_ARegisteredLevelLoadsTheLoadingPageAnUnregisteredOneDoesNothing () {
-		PlayerPrefs.SetInt("level", 1);
+		PlayerPrefs.SetInt("level", 2);
 		Host.Start("menu");
 		Run("click startGame", "click wheel", "click 3");
 		Assert.Equal("menu", Engine.sceneName);
@@ -149,6 +149,10 @@ public class MenuTests : SceneTest {
 		Run("wait 1.4");
 		Assert.Equal("loadingPage", Engine.sceneName);
 		Run("wait 0.3");
+		Assert.Equal("tank_simulator", Engine.sceneName);
+		Host.Start("loadingPage");
+		Object.Destroy(Find("AdmobVNTISInterstitialObject").GetComponent<AdmobVNTIS_Interstitial>());
+		Run("wait 5.6");
 		Assert.Equal("tank_simulator", Engine.sceneName);
 	}
 }

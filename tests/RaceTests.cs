@@ -97,7 +97,9 @@ public class RaceTests : SceneTest {
 	[Fact]
 	public void R7_GatesInOrderCountTheWrongOrderShowsThePopupAndEachGateSavesTheRespawn () {
 		StartRace(1);
+		Find("33").transform.localRotation = Quaternion.Euler(0, 90, 0);
 		Run("enter gate1", "leave gate1", "enter gate2", "leave gate2", "enter 33", "leave 33");
+		Assert.Equal(90f, cube3.angle, 3);
 		Assert.Equal(0, gamefinishScripts.laps);
 		Assert.Equal(1, cube3.righWayCounter);
 		Assert.Equal(300f, Find("respawn").transform.position.z);
@@ -117,7 +119,9 @@ public class RaceTests : SceneTest {
 		Lap();
 		Assert.Equal("1/3", Text("laps"));
 		Assert.Equal("Your First Lap Completed", Text("lapPopup"));
-		Run("wait 2.1");
+		Run("wait 1", "enter finish", "wait 1.1");
+		Assert.NotNull(Find("lapPopup"));
+		Run("wait 1");
 		Assert.Null(Find("lapPopup"));
 		Lap();
 		Assert.Equal("2/3", Text("laps"));
@@ -135,6 +139,11 @@ public class RaceTests : SceneTest {
 		Assert.NotNull(Find("4/1/3"));
 		Assert.Equal(stars == 2, Find("4/2/2") != null);
 		Assert.Null(Find("5/lock"));
+		StartRace(1);
+		Lap();
+		Lap();
+		Lap();
+		Assert.Equal(5, PlayerPrefs.GetInt("level"));
 	}
 
 	[Fact]

@@ -123,6 +123,7 @@ public static class Mathf {
 	public static int RoundToInt (float f) { return (int)Math.Round(f); }
 	public static float Abs (float f) { return Math.Abs(f); }
 	public static float Min (float a, float b) { return Math.Min(a, b); }
+	public static int Max (int a, int b) { return Math.Max(a, b); }
 	public static bool Approximately (float a, float b) { return Math.Abs(a - b) < 1e-6f; }
 }
 

@@ -89,7 +89,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 		PlayerPrefs.SetFloat ("distance", 8.47f);
 		PlayerPrefs.SetFloat ("height", 3.91f);
 		PlayerPrefs.SetInt ("score", 0);
-		oh = 0;
+		finishShown = 0;
 
 		// A missing "snd" key reads as 0, so sound starts muted until the player turns it on.
 		if (PlayerPrefs.GetInt ("snd") == 0) {
@@ -238,25 +238,24 @@ public class NewBehaviourScript1 : MonoBehaviour {
 	}
 	/// <summary>
 	/// Saves a rating digit into "starData", a '|'-separated string with slot levelClicked-1 for
-	/// this level. With baseTime 180: ee 100 gives "2", ee 70 gives "3", ee 50 keeps a random 1 or
-	/// 2. Random.Range(1,3) on ints never returns 3.
+	/// this level. With baseTime 180: seconds 100 gives "2", seconds 70 gives "3", seconds 50 keeps a
+	/// random 1 or 2. Random.Range(1,3) on ints never returns 3.
 	/// </summary>
 	void postStarData(){
-		string deac = string.Empty;
+		string starDataStr = string.Empty;
 		// When nothing is saved, the nine null slots concatenate as empty text. Level 2 then
 		// stores "|2|||||||".
-		string[] _deac = new string[9];
-		deac = PlayerPrefs.GetString("starData");
-		if(deac!=string.Empty){
+		string[] starDataArr = new string[9];
+		starDataStr = PlayerPrefs.GetString("starData");
+		if(starDataStr!=string.Empty){
 			char[] delimiter = "|".ToCharArray();
-			_deac = deac.Split(delimiter);
-			Debug.Log(_deac.Length);
+			starDataArr = starDataStr.Split(delimiter);
+			Debug.Log(starDataArr.Length);
 		}
-		float i = times;
-		int ee = Mathf.RoundToInt(i);
-		string temp =string.Empty;
+		int seconds = Mathf.RoundToInt(times);
+		string rating =string.Empty;
 		
-		temp = temp+ Random.Range(1,3);
+		rating = rating+ Random.Range(1,3);
 				if(coding.levelClicked==1){
 					
 					PlayerPrefs.SetInt ("l1star",Random.Range(1,3));
@@ -295,39 +294,39 @@ public class NewBehaviourScript1 : MonoBehaviour {
 				}
 		
 			
-		if(ee >= baseTime){ 
-			temp = "1";
-		}else if(ee*2>=baseTime && ee<baseTime){
-			temp = "2";
-		}else if(ee*3>=baseTime && ee*2<baseTime){
-			temp = "3";
+		if(seconds >= baseTime){ 
+			rating = "1";
+		}else if(seconds*2>=baseTime && seconds<baseTime){
+			rating = "2";
+		}else if(seconds*3>=baseTime && seconds*2<baseTime){
+			rating = "3";
 		}
-		string fff = string.Empty;
+		string newStarData = string.Empty;
 		// The saved slot count is kept, so a level number above it writes no new digit.
-		for(int j=0; j<_deac.Length;j++){
+		for(int j=0; j<starDataArr.Length;j++){
 			
 			
 			if(j==coding.levelClicked-1)
 			{
-				fff = fff+temp;	
+				newStarData = newStarData+rating;	
 			}
 			else
 			{
-				fff = fff+_deac[j];
+				newStarData = newStarData+starDataArr[j];
 			}
 			
 			
-			if(j<_deac.Length-1){
-				fff=fff+"|";
+			if(j<starDataArr.Length-1){
+				newStarData=newStarData+"|";
 			}
-			else if(j==_deac.Length-1){
-				fff=fff+"";
+			else if(j==starDataArr.Length-1){
+				newStarData=newStarData+"";
 			}
 			
 			
 		}
-		Debug.Log("result"+fff);
-		PlayerPrefs.SetString("starData",fff);
+		Debug.Log("result"+newStarData);
+		PlayerPrefs.SetString("starData",newStarData);
 		
 	}
 	
@@ -357,8 +356,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 			musicBg.GetComponent<AudioSource> ().enabled = true;
 		}
 		//////CODE TO DETACT IF PLAYER COMPLETES THE RACE IS FINISH SCRIPT///////
-		if (gamefinishScripts.comp == true && oh == 0) {
-			float i = baseTime;
+		if (gamefinishScripts.comp == true && finishShown == 0) {
 			Coins.text = PlayerTimer._yourPos.ToString ();
 			BestTime.text = PlayerTimer._yourTime.ToString (); 
 
@@ -372,7 +370,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 
 			// This stops the countdown so the time-out panel cannot follow a finish.
 			StopAllCoroutines ();
-			oh = 1;
+			finishShown = 1;
 
 			// This unlocks the next level; replaying an earlier one keeps what is unlocked.
 			PlayerPrefs.SetInt ("level", Mathf.Max (PlayerPrefs.GetInt ("level"), coding.levelClicked +1));
@@ -527,7 +525,7 @@ public class NewBehaviourScript1 : MonoBehaviour {
 	public GameObject moreGamePause;
 	public GameObject Restart;
 	public GameObject brk;
-	int oh;
+	int finishShown;
 	private GameObject firstCam;
 	private GameObject secondCam;
 	

@@ -7,19 +7,19 @@ using System.Collections;
 /// </summary>
 public class loadingScript1 : MonoBehaviour {
 
-	private AdmobVNTIS_Interstitial y;
-	private AdmobVNTIS x;
+	private AdmobVNTIS_Interstitial interstitial;
+	private AdmobVNTIS banner;
 	AsyncOperation async;
-	float dh;
+	float ticks;
 	// Use this for initialization
 	void Start () {
-		dh = 0.0f;
+		ticks = 0.0f;
 		if (Application.platform == RuntimePlatform.Android)
 		{
-		x = (AdmobVNTIS)GameObject.Find ("AdmobVNTISObject").GetComponent ("AdmobVNTIS");
-				if (x != null) {
-						x.showBanner ();
-						x.hideBanner ();
+		banner = (AdmobVNTIS)GameObject.Find ("AdmobVNTISObject").GetComponent ("AdmobVNTIS");
+				if (banner != null) {
+						banner.showBanner ();
+						banner.hideBanner ();
 				}
 		}
 		async = Application.LoadLevelAsync ("tank_simulator");
@@ -27,63 +27,63 @@ public class loadingScript1 : MonoBehaviour {
 		// once run sets this true.
 		async.allowSceneActivation = false;
      
-		// Ticks once a second. The fifth tick (dh 4 to 5) cancels the ticking and starts the ad,
+		// Ticks once a second. The fifth tick (ticks 4 to 5) cancels the ticking and starts the ad,
 		// about 4 seconds after Start.
 		InvokeRepeating("LoadingText",0.0f, 1.0f);
 
 	}
 	
 	void LoadingText () {
-		if(dh >= 0 && dh < 1)
+		if(ticks >= 0 && ticks < 1)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("First >>>>>>>>");
 		}
-		else if(dh >= 1 && dh < 2)
+		else if(ticks >= 1 && ticks < 2)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("Second >>>>>>>>");
 		}
-		else if(dh >= 2 && dh < 3)
+		else if(ticks >= 2 && ticks < 3)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("Third >>>>>>>>");
 		}
-		else if(dh >= 3 && dh < 4)
+		else if(ticks >= 3 && ticks < 4)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("Fourth >>>>>>>>");
 		}
-		else if(dh >= 4 && dh < 5)
+		else if(ticks >= 4 && ticks < 5)
 		{
-			dh++;
+			ticks++;
 			CancelInvoke();
 			StartCoroutine("timerCount2");
 			Debug.Log("Fifth >>>>>>>>");
 		}
-		else if(dh >= 5 && dh < 6)
+		else if(ticks >= 5 && ticks < 6)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("Sixth >>>>>>>>");
 		}
-		else if(dh >= 6 && dh < 7)
+		else if(ticks >= 6 && ticks < 7)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("Seventh >>>>>>>>");
 		}
-		else if(dh >= 7 && dh < 8)
+		else if(ticks >= 7 && ticks < 8)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("Eighth >>>>>>>>");
 		}
-		else if(dh >= 8 && dh < 9)
+		else if(ticks >= 8 && ticks < 9)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("Ninth >>>>>>>>");
 		}
-		else if(dh >= 9 && dh < 10)
+		else if(ticks >= 9 && ticks < 10)
 		{
-			dh++;
+			ticks++;
 			Debug.Log("Ninth >>>>>>>>");
 		}
 	}
@@ -93,11 +93,11 @@ public class loadingScript1 : MonoBehaviour {
 		// The interstitial is shown only on Android when its component is found; run, and with
 		// it scene activation, follows either way.
 		if (Application.platform == RuntimePlatform.Android) {
-						y = (AdmobVNTIS_Interstitial)GameObject.Find ("AdmobVNTISInterstitialObject"
+						interstitial = (AdmobVNTIS_Interstitial)GameObject.Find ("AdmobVNTISInterstitialObject"
 		                                              ).GetComponent ("AdmobVNTIS_Interstitial");
-				if (y != null) {
+				if (interstitial != null) {
 		
-						y.showInterstitial ();
+						interstitial.showInterstitial ();
 						yield return new WaitForSeconds (0.1f);
 				}
 		}

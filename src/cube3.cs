@@ -12,7 +12,7 @@ public class cube3 : MonoBehaviour {
 	public static float angle;
 	public static bool nowreset;
 
-	int h;
+	int nowresetDone;
 	///////////////pattern Check
 	static public bool wrongWay = false;
 	
@@ -80,10 +80,10 @@ public class cube3 : MonoBehaviour {
 				{
 						if (PatterCheck.pattern2 == false) {
 								if (PatterCheck.pattern1 == true) {
-								// h makes nowreset fire only once per gate instance.
-								if (h == 0) {
+								// nowresetDone makes nowreset fire only once per gate instance.
+								if (nowresetDone == 0) {
 										nowreset = true;
-										h = 1;
+										nowresetDone = 1;
 								}
 					/////////LAP CHECK
 									if (gameObject.name == "33") {

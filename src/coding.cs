@@ -109,8 +109,8 @@ public class coding : MonoBehaviour {
 	
 	void Update () {
 
-		// -1 is Unity's SleepTimeout.NeverSleep, keeping the screen awake while the menu is open.
-		Screen.sleepTimeout =-1;
+		// Keeps the screen awake while the menu is open.
+		Screen.sleepTimeout =SleepTimeout.NeverSleep;
 
 		// Re-applied every frame so the toggles in the settings panel take effect immediately
 		// without a separate apply step.

@@ -23,6 +23,6 @@ public class TimerScript : MonoBehaviour {
 		                                              interval.Minutes,
 		                                              interval.Seconds,
 		                                              interval.Milliseconds);
-		_timerText.text = timerFormatted.ToString ();
+		_timerText.text = timerFormatted;
 	}
 }

@@ -51,7 +51,7 @@ public class move : MonoBehaviour {
 		case "right":
 
 			// colCount stays within 0..1, one step per tank.
-			if (colCount < (1)) {
+			if (colCount < 1) {
 				colCount++;
 				movecointainer();
 				PlayerPrefs.SetInt("car", 2);
